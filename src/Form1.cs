@@ -92,7 +92,7 @@ namespace TwiCasViewer
             int h;
 
             // Half size is 320x198 and full size is 640x396, so both keep the same ratio.
-            if (Properties.Settings.Default.HalfSize)
+            if (toolStripMenuItemSize50.Checked)
             {
                 w = 320;
                 h = 198;
@@ -137,9 +137,10 @@ namespace TwiCasViewer
 
         private void toolStripMenuItemTopMost_Click(object sender, EventArgs e)
         {
-            // TopMost is bound to Settings.TopMost with OnPropertyChanged, so this toggle is
-            // stored and then saved on close.
+            // The binding to Settings.TopMost does not write back (Form has no TopMostChanged),
+            // so the toggle is stored here and then saved on close.
             this.TopMost = !this.TopMost;
+            Properties.Settings.Default.TopMost = this.TopMost;
             toolStripMenuItemTopMost.Checked = this.TopMost;
         }
 

@@ -54,7 +54,7 @@ namespace TwiCasViewer
             {
                 // Recentred on every show because the cover's size follows the browser panel.
                 labelDrop.Location = new Point((this.Width - labelDrop.Width) / 2, labelDrop.Location.Y);
-                pictureBoxKururu.Location = new Point((this.Width - pictureBoxKururu.Width) / 2, (this.Height - pictureBoxKururu.Location.Y) / 2);
+                pictureBoxKururu.Location = new Point((this.Width - pictureBoxKururu.Width) / 2, (this.Height - pictureBoxKururu.Height) / 2);
                 // Kept TopMost while visible so it stays above the main form, which may itself be
                 // TopMost.
                 this.TopMost = true;

@@ -45,6 +45,11 @@ namespace TwiCasViewer.Tests
             return Field<Label>(form, "labelUser").Text;
         }
 
+        static void Click(Form1 form, string item)
+        {
+            Field<ToolStripMenuItem>(form, item).PerformClick();
+        }
+
         static string Page(string user, int width, int height)
         {
             return Settings.Default.htmlcode2.Replace("__USER__", user)
@@ -100,7 +105,11 @@ namespace TwiCasViewer.Tests
             using (Form1 form = Start())
             {
                 FormCover cover = Field<FormCover>(form, "formCoverPanel");
+                PictureBox spinner = Field<PictureBox>(cover, "pictureBoxKururu");
                 cover.Visible = true;
+                cover.Visible = false;
+                cover.Visible = true;
+                Assert.Equal((cover.Height - spinner.Height) / 2, spinner.Location.Y);
                 Drag(cover, "OnDragDrop", UrlData("http://twitcasting.tv/def"));
                 Assert.False(cover.Visible);
                 Assert.Equal("def さんのライブ", UserLabel(form));
@@ -116,6 +125,50 @@ namespace TwiCasViewer.Tests
                 Field<WebBrowser>(form, "webBrowserTwiCasView").Navigate("http://twitcasting.tv/xyz");
                 Assert.Equal("xyz さんのライブ", UserLabel(form));
                 Assert.Equal("xyz", Settings.Default.User);
+            }
+        }
+
+        [Fact]
+        public void SizeMenuRewritesThePlayerAtThatSize()
+        {
+            using (Form1 form = Start())
+            {
+                WebBrowser browser = Field<WebBrowser>(form, "webBrowserTwiCasView");
+                Drag(Field<Panel>(form, "panelTop"), "OnDragDrop", UrlData(Link));
+                Click(form, "toolStripMenuItemSize100");
+                Assert.Equal(Page("abc", 640, 396), browser.DocumentText);
+                Click(form, "toolStripMenuItemSize50");
+                Assert.Equal(Page("abc", 320, 198), browser.DocumentText);
+            }
+        }
+
+        [Fact]
+        public void TopMostIsSavedByCloseAndKept()
+        {
+            Settings.Default.TopMost = false;
+            using (Form1 form = Start())
+            {
+                Click(form, "toolStripMenuItemTopMost");
+                Assert.True(form.TopMost);
+                Click(form, "toolStripMenuItemClose");
+                Assert.True(form.IsDisposed);
+            }
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.TopMost);
+        }
+
+        [Fact]
+        public void BorderMenuTogglesTheBorder()
+        {
+            using (Form1 form = Start())
+            {
+                ToolStripMenuItem item = Field<ToolStripMenuItem>(form, "toolStripMenuItemForm");
+                item.PerformClick();
+                Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
+                Assert.False(item.Checked);
+                item.PerformClick();
+                Assert.Equal(FormBorderStyle.FixedToolWindow, form.FormBorderStyle);
+                Assert.True(item.Checked);
             }
         }
     }
