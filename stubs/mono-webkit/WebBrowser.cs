@@ -13,7 +13,7 @@ namespace Mono.WebKit
     public class WebBrowser : IWebBrowser
     {
         readonly Navigation navigation;
-        internal Document document;
+        Document document;
 
         public WebBrowser()
         {
@@ -174,7 +174,7 @@ namespace Mono.WebKit
         public int ScrollWidth => 0;
         public string Style { get; set; }
         public int TabIndex { get; set; }
-        public string TagName => "HTML";
+        public string TagName => null;
     }
 
     abstract class Node : INode
