@@ -41,12 +41,13 @@ namespace TwiCasViewer
             formCoverPanel.handler += UserDrop;
 
             // Client area in screen coordinates, for the timer's hit test. It is refreshed on
-            // every move so the test stays aligned with the window.
+            // every move and border change so the test stays aligned with the window.
             ScreenClientRectangle = this.RectangleToScreen(this.ClientRectangle);
 
-            // This overrides the value the designer loaded from HalfSize, so the 50% item always
-            // starts checked.
-            toolStripMenuItemSize50.Checked = true;
+            // The size items start from the saved HalfSize; the designer's CheckState line
+            // would otherwise leave the 50% item checked.
+            toolStripMenuItemSize50.Checked = Properties.Settings.Default.HalfSize;
+            toolStripMenuItemSize100.Checked = !Properties.Settings.Default.HalfSize;
         }
 
         private void UserDrop(object sender, UserDropEventArgs e)
@@ -92,7 +93,7 @@ namespace TwiCasViewer
             int h;
 
             // Half size is 320x198 and full size is 640x396, so both keep the same ratio.
-            if (toolStripMenuItemSize50.Checked)
+            if (Properties.Settings.Default.HalfSize)
             {
                 w = 320;
                 h = 198;
@@ -125,8 +126,9 @@ namespace TwiCasViewer
 
         private void panelTop_DragDrop(object sender, DragEventArgs e)
         {
-            // Only URL drags reach here because of DragEnter. The link is read as plain text.
-            String userurl = (string)e.Data.GetData(typeof(string));
+            // Only URL drags reach here because of DragEnter. The link is read as plain text, and a
+            // drag without it is ignored.
+            String userurl = (string)e.Data.GetData(typeof(string)) ?? "";
 
             String user = TwicasUrl.getUserNameFromUrl(userurl);
             if ( user != null && user != "")
@@ -148,6 +150,7 @@ namespace TwiCasViewer
         {
             toolStripMenuItemSize50.Checked = true;
             toolStripMenuItemSize100.Checked = false;
+            Properties.Settings.Default.HalfSize = true;
             ShowPage(Properties.Settings.Default.User);
 
         }
@@ -156,6 +159,7 @@ namespace TwiCasViewer
         {
             toolStripMenuItemSize50.Checked = false;
             toolStripMenuItemSize100.Checked = true;
+            Properties.Settings.Default.HalfSize = false;
             ShowPage(Properties.Settings.Default.User);
         }
 
@@ -183,6 +187,7 @@ namespace TwiCasViewer
             {
                 FormBorderStyle = FormBorderStyle.None;
             }
+            ScreenClientRectangle = this.RectangleToScreen(this.ClientRectangle);
         }
 
         private void webBrowserTwiCasView_Navigating(object sender, WebBrowserNavigatingEventArgs e)

@@ -30,7 +30,7 @@ namespace TwiCasViewer
 
         private void FormCover_DragDrop(object sender, DragEventArgs e)
         {
-            String userurl = (string)e.Data.GetData(typeof(string));
+            String userurl = (string)e.Data.GetData(typeof(string)) ?? "";
             
             String user = TwicasUrl.getUserNameFromUrl(userurl);
 

@@ -7,7 +7,8 @@ namespace TwiCasViewer
         public const String TwiCasBaseUrl = "http://twitcasting.tv/";
         /// <summary>
         /// userurl must not be null. Text without '/' is returned unchanged. A link not starting
-        /// with the base URL, such as an https one, gives null.
+        /// with the base URL, such as an https one, gives null. The name ends at the first '/'
+        /// after the base URL.
         /// </summary>
         public static String getUserNameFromUrl(String userurl)
         {
@@ -24,11 +25,7 @@ namespace TwiCasViewer
                 n = user.IndexOf('/');
                 if (n > 0)
                 {
-                    int m = user.IndexOf("/movie/");
-                    if (m >= 0)
-                    {
-                        user = user.Substring(0, m);
-                    }
+                    user = user.Substring(0, n);
                 }
             }
             return user;

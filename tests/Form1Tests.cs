@@ -93,6 +93,7 @@ namespace TwiCasViewer.Tests
 
                 Drag(top, "OnDragDrop", UrlData("http://example.com/def"));
                 Drag(top, "OnDragDrop", UrlData("https://twitcasting.tv/def"));
+                Drag(top, "OnDragDrop", new DataObject("UniformResourceLocator", "http://twitcasting.tv/def"));
                 Assert.Equal("abc さんのライブ", UserLabel(form));
                 Assert.Equal("abc", Settings.Default.User);
                 Assert.Equal(Page("abc", 320, 198), browser.DocumentText);
@@ -110,6 +111,8 @@ namespace TwiCasViewer.Tests
                 cover.Visible = false;
                 cover.Visible = true;
                 Assert.Equal((cover.Height - spinner.Height) / 2, spinner.Location.Y);
+                Drag(cover, "OnDragDrop", new DataObject("UniformResourceLocator", "http://twitcasting.tv/def"));
+                Assert.True(cover.Visible);
                 Drag(cover, "OnDragDrop", UrlData("http://twitcasting.tv/def"));
                 Assert.False(cover.Visible);
                 Assert.Equal("def さんのライブ", UserLabel(form));
@@ -129,17 +132,23 @@ namespace TwiCasViewer.Tests
         }
 
         [Fact]
-        public void SizeMenuRewritesThePlayerAtThatSize()
+        public void SizeMenuRewritesThePlayerAtThatSizeAndSavesIt()
         {
+            Settings.Default.HalfSize = false;
             using (Form1 form = Start())
             {
                 WebBrowser browser = Field<WebBrowser>(form, "webBrowserTwiCasView");
                 Drag(Field<Panel>(form, "panelTop"), "OnDragDrop", UrlData(Link));
-                Click(form, "toolStripMenuItemSize100");
                 Assert.Equal(Page("abc", 640, 396), browser.DocumentText);
                 Click(form, "toolStripMenuItemSize50");
                 Assert.Equal(Page("abc", 320, 198), browser.DocumentText);
+                Click(form, "toolStripMenuItemSize100");
+                Assert.Equal(Page("abc", 640, 396), browser.DocumentText);
+                Click(form, "toolStripMenuItemSize50");
+                Click(form, "toolStripMenuItemClose");
             }
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.HalfSize);
         }
 
         [Fact]
