@@ -229,14 +229,10 @@ namespace TwiCasViewer
             {
                 if (Control.MouseButtons != MouseButtons.None)
                 {
-                    Point p = new Point();
                     // The cover goes at the client origin plus the browser panel offset. For
                     // example, (0,28) puts it just below the 28-pixel top bar.
-                    p = ScreenClientRectangle.Location;
-
-                    Point q = new Point();
-                    q = panelBrowser.Location;
-                    p.Offset(q.X, panelBrowser.Location.Y);
+                    Point p = ScreenClientRectangle.Location;
+                    p.Offset(panelBrowser.Location);
                     formCoverPanel.Location = p;
                     formCoverPanel.Visible = true;
                 }
