@@ -192,7 +192,7 @@ namespace TwiCasViewer
 
         private void webBrowserTwiCasView_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
-            String userurl = e.Url.AbsoluteUri.ToString();
+            String userurl = e.Url.AbsoluteUri;
 
             String user = TwicasUrl.getUserNameFromUrl(userurl);
 
